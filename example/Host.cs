@@ -43,8 +43,11 @@ public static class Host {
 			}
 			break;
 		case "wait":
-			int frames = (int)Math.Round(double.Parse(arg, CultureInfo.InvariantCulture) / FrameTime);
-			for (int i = 0; i < frames; i++) Engine.Frame(FrameTime);
+			if (!double.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out double seconds)) {
+				Engine.Log("not a number: " + arg);
+				break;
+			}
+			for (int i = (int)Math.Ceiling(seconds / FrameTime - 0.001); i > 0; i--) Engine.Frame(FrameTime);
 			break;
 		case "enter":
 		case "exit":
@@ -73,7 +76,7 @@ public static class Host {
 			.Select(s => (script: s, method: s.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)))
 			.Where(t => t.method != null).ToList();
 		if (targets.Count != 1) {
-			Engine.Log(targets.Count == 0 ? "no button: " + method : "which object has " + method + "? " + string.Join(", ", targets.Select(t => t.script.gameObject.name)));
+			Engine.Log(targets.Count == 0 ? "no button: " + (objectName == null ? "" : objectName + " ") + method : "which object has " + method + "? " + string.Join(", ", targets.Select(t => t.script.gameObject.name)));
 			return;
 		}
 		try {
