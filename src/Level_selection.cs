@@ -35,7 +35,7 @@ public class level_selection : MonoBehaviour {
 		// the value matches no case, loadlevel and the glow keep what they had.
 		switch (PlayerPrefs.GetInt ("completed")) {
 		case (int)Levels.Level1:
-				loadlevel="Level1";
+				loadlevel="level1";
 				glow.GetComponent<RectTransform>().localPosition=btn1.GetComponent<RectTransform>().localPosition;
 			
 			break;

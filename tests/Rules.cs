@@ -7,7 +7,7 @@ public class Rules : Play {
 	[Fact]
 	public void LockedPickKeepsThePreviousChoice() {
 		Do("load level_selection", "click lvl2");
-		Assert.Equal("Level1", level_selection.loadlevel);
+		Assert.Equal("level1", level_selection.loadlevel);
 		Assert.True(Shown("lockbtn") && !Shown("unlokbtn"));
 		Do("load levelslectionservival", "click lvl9", "click lvl10");
 		Assert.Equal("Level9", levelslectionservival.loadlevel2);
