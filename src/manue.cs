@@ -14,8 +14,8 @@ public class manue : MonoBehaviour {
 		AdsManager.Instance.showBanner();
 		AdsManager.Instance.hideBannerLarge ();
 		AudioListener.volume = 1;
-		// -1 is SleepTimeout.NeverSleep, which keeps the screen on while the menu sits idle.
-		Screen.sleepTimeout=-1;
+		// Keeps the screen on while the menu sits idle.
+		Screen.sleepTimeout=SleepTimeout.NeverSleep;
 	}
 
 	void Update()
