@@ -31,7 +31,7 @@ public class StagScript : MonoBehaviour {
 		}
 	void ShowBlood() {
 			
-		GameObject blood=Instantiate(bloodimage,transform.position,Quaternion.identity) as GameObject;
+		GameObject blood=Instantiate(bloodimage,transform.position,Quaternion.identity);
 
 		// Parenting the blood to this object means the Destroy below removes it too.
 		blood.transform.SetParent(gameObject.transform);
